@@ -7,6 +7,15 @@ namespace EnterpriseDesktop.Contacts.BusinessLayer
     {
         #region Private Fields
 
+        private string _firstName;
+        private string _lastName;
+        private string _email;
+        private bool _nameStyle;
+        private int _emailPromotion;
+        private string _passwdHash;
+        private string _passwdSalt;
+        private Guid rowGuid;
+
         #endregion
 
         #region Instantiation
