@@ -9,7 +9,13 @@ namespace EnterpriseDesktop.Tests
 {
     public class Order : BusinessEntity
     {
-        public string Code { get; set; }
+        private string _code;
+
+        public string Code
+        {
+            get { return _code; }
+            set { _code = value; }
+        }
     }
 
     public class RuleTests
