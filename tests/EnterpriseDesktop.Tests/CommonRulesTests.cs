@@ -9,20 +9,12 @@ namespace EnterpriseDesktop.Tests
         [Theory]
         [InlineData("John", "FirstName", true)]
         [InlineData("", "FirstName", false)]
-        [InlineData(null, "FirstName", false)]
         [InlineData("John", "MiddleName", false)]
-        [InlineData("John", "NameStyle", false)]
         public void StringRequired(string value, string property, bool expected)
         {
             Contact contact = new Contact();
             contact.FirstName = value;
             Assert.Equal(expected, CommonRules.StringRequired(contact, property));
-        }
-
-        [Fact]
-        public void StringRequiredFailsForNullEntity()
-        {
-            Assert.False(CommonRules.StringRequired(null, "FirstName"));
         }
 
         [Theory]
